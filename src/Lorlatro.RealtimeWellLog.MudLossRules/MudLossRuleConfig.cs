@@ -1,0 +1,7 @@
+namespace Lorlatro.RealtimeWellLog.MudLossRules
+{
+    public interface IMudLossRuleConfig
+    {
+        decimal TPIT_Delta { get; set; }
+    }
+}
