@@ -1,0 +1,21 @@
+using System.Linq;
+using Xunit;
+
+namespace Lorlatro.RealtimeWellLog.MudLossRules.Tests
+{
+    public class MudLossRuleTests
+    {
+        static DataSeries Series(decimal rise) => new DataSeries(Enumerable.Range(0, 10).Select(i => new DataPoint(i < 5 ? 50 : 50 + rise)).ToArray());
+
+        static LogSet Log(decimal tpitRise, decimal flowoutRise) => new LogSet("W1", 1500, Series(tpitRise), Series(flowoutRise));
+
+        [Fact]
+        public void MudLossRule_FindsMudLossWhenPitAndFlowOutFall()
+        {
+            var rule = new MudLossRule();
+            Assert.Equal(new Result("W1", "井漏", 1500, rule, 1, "无详细信息"), rule.Match(Log(-1, -1)));
+            Assert.Null(rule.Match(Log(2.1m, -1)));
+            Assert.Null(rule.Match(Log(-1, 2.2m)));
+        }
+    }
+}
