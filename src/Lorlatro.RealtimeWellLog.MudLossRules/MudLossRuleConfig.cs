@@ -4,4 +4,9 @@ namespace Lorlatro.RealtimeWellLog.MudLossRules
     {
         decimal TPIT_Delta { get; set; }
     }
+
+    public class MudLossRuleConfig : IMudLossRuleConfig
+    {
+        public decimal TPIT_Delta { get; set; }
+    }
 }
