@@ -13,17 +13,18 @@ namespace Lorlatro.RealtimeWellLog.MudLossRules.Tests
         public void MudLossRule_FindsMudLossWhenPitAndFlowOutFall()
         {
             var rule = new MudLossRule();
-            Assert.Equal(new Result("W1", "井漏", 1500, rule, 1, "无详细信息"), rule.Match(Log(-1, -1)));
-            Assert.Null(rule.Match(Log(2.1m, -1)));
-            Assert.Null(rule.Match(Log(-1, 2.2m)));
+            Assert.Equal(new Result("W1", "井漏", 1500, rule, 1, "无详细信息"), rule.Match(Log(-3, -3)));
+            Assert.Null(rule.Match(Log(0, -3)));
+            Assert.Null(rule.Match(Log(-3, 0)));
         }
 
         [Fact]
         public void MudLossRuleWithConfig_FindsMudLossWhenPitDropIsAboveTPIT_Delta()
         {
             var rule = new MudLossRuleWithConfig(new MudLossRuleConfig { TPIT_Delta = 3 });
-            Assert.Equal(new Result("W1", "井漏", 1500, rule, 1, "无详细信息"), rule.Match(Log(-4, -1)));
-            Assert.Null(rule.Match(Log(-3, -1)));
+            Assert.Equal(new Result("W1", "井漏", 1500, rule, 1, "无详细信息"), rule.Match(Log(-4, -3)));
+            Assert.Null(rule.Match(Log(-3, -3)));
+            Assert.Null(rule.Match(Log(-4, 0)));
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Lorlatro.RealtimeWellLog.MudLossRules
             var f_of_5_before = flowout.Take(5).Average(p => p.Value);
             var f_of_5_after = flowout.Skip(5).Take(5).Average(p => p.Value);
 
-            if (t_of_5_before - t_of_5_after > Config.TPIT_Delta && f_of_5_before - f_of_5_after > -2.1m)
+            if (t_of_5_before - t_of_5_after > Config.TPIT_Delta && f_of_5_before - f_of_5_after > 2.1m)
             {
                 return new Result(data.JTH, "井漏", data.CurrentDepth, this, 1, "无详细信息");
             }
